@@ -1,0 +1,12 @@
+namespace insuremax.Modal
+{
+    /// <summary>
+    /// Holds no state or behaviour beyond its empty constructor.
+    /// </summary>
+    class circleImage
+    {
+        public circleImage()
+        {
+        }
+    }
+}
