@@ -6,7 +6,6 @@ using Android.Database;
 using Android.Database.Sqlite;
 using Android.Views;
 using Android.Content;
-using Android.Security;
 using Android.Graphics;
 using Android.Widget;
 using Java.Lang;

@@ -12,8 +12,6 @@ using Android.Views;
 using Android.Widget;
 using Android.OS;
 using Android.Gms.Common;
-using Android.Gms.Common.Apis;
-using Android.Views.InputMethods;
 using PrileTo;
 using Android.Util;
 
@@ -39,12 +37,12 @@ namespace insuremax
             string outputPath = Path.Combine(logic.sharePath + "/pdf-" + request.Trim().ToLower().Replace(" ", "-") + "-report.pdf");
             // Landscape Letter with 20pt margins leaves about 752pt of width, enough for the 700pt
             // tables.
-            Document doc = new Document(iTextSharp.text.PageSize.LETTER.Rotate(), 20, 20, 20, 20);
+            Document doc = new Document(iTextSharp.text.PageSize.Letter.Rotate(), 20, 20, 20, 20);
 
             PdfWriter.GetInstance(doc, new FileStream(outputPath, FileMode.Create));
             // CP1252 with a non-embedded standard font cannot render characters outside that code
             // page; such characters in the title are lost.
-            iTextSharp.text.Font headerFont = new iTextSharp.text.Font(iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.COURIER_BOLD, iTextSharp.text.pdf.BaseFont.CP1252, iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED), 16, iTextSharp.text.Font.BOLD, iTextSharp.text.Color.BLACK);
+            iTextSharp.text.Font headerFont = new iTextSharp.text.Font(iTextSharp.text.pdf.BaseFont.CreateFont(iTextSharp.text.pdf.BaseFont.COURIER_BOLD, iTextSharp.text.pdf.BaseFont.CP1252, iTextSharp.text.pdf.BaseFont.NOT_EMBEDDED), 16, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
             iTextSharp.text.Font simpleFont = new iTextSharp.text.Font(iTextSharp.text.Font.HELVETICA, 12);
             doc.Open();
             Paragraph pHeader = new Paragraph(request + " Report", headerFont);
@@ -60,7 +58,7 @@ namespace insuremax
             cell.Colspan = 5;
             cell.FixedHeight = 30f;
             cell.BorderWidth = 1;
-            cell.BackgroundColor = iTextSharp.text.Color.LIGHT_GRAY;
+            cell.BackgroundColor = iTextSharp.text.BaseColor.LightGray;
             cell.HorizontalAlignment = PdfPCell.ALIGN_CENTER;
             cell.VerticalAlignment = PdfPCell.ALIGN_MIDDLE;
             pdfHead.AddCell(cell);

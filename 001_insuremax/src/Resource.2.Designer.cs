@@ -9,6 +9,63 @@ namespace insuremax
 	{
 		public partial class Drawable
 		{
+			// aapt resource value: 0x7f080000
+			public const int alert = 2131230720;
+			// aapt resource value: 0x7f080001
+			public const int cert1 = 2131230721;
+			// aapt resource value: 0x7f080002
+			public const int cert10 = 2131230722;
+			// aapt resource value: 0x7f080003
+			public const int cert2 = 2131230723;
+			// aapt resource value: 0x7f080004
+			public const int cert3 = 2131230724;
+			// aapt resource value: 0x7f080005
+			public const int cert4 = 2131230725;
+			// aapt resource value: 0x7f080006
+			public const int cert5 = 2131230726;
+			// aapt resource value: 0x7f080007
+			public const int cert6 = 2131230727;
+			// aapt resource value: 0x7f080008
+			public const int cert7 = 2131230728;
+			// aapt resource value: 0x7f080009
+			public const int cert8 = 2131230729;
+			// aapt resource value: 0x7f08000a
+			public const int cert9 = 2131230730;
+			// aapt resource value: 0x7f08000b
+			public const int default_header = 2131230731;
+			// aapt resource value: 0x7f08000c
+			public const int default_senderinfo = 2131230732;
+			// aapt resource value: 0x7f08000d
+			public const int favicon = 2131230733;
+			// aapt resource value: 0x7f08000e
+			public const int icon_new = 2131230734;
+			// aapt resource value: 0x7f08000f
+			public const int invitation1 = 2131230735;
+			// aapt resource value: 0x7f080010
+			public const int invitation10 = 2131230736;
+			// aapt resource value: 0x7f080011
+			public const int invitation2 = 2131230737;
+			// aapt resource value: 0x7f080012
+			public const int invitation3 = 2131230738;
+			// aapt resource value: 0x7f080013
+			public const int invitation4 = 2131230739;
+			// aapt resource value: 0x7f080014
+			public const int invitation5 = 2131230740;
+			// aapt resource value: 0x7f080015
+			public const int invitation6 = 2131230741;
+			// aapt resource value: 0x7f080016
+			public const int invitation7 = 2131230742;
+			// aapt resource value: 0x7f080017
+			public const int invitation8 = 2131230743;
+			// aapt resource value: 0x7f080018
+			public const int invitation9 = 2131230744;
+			// aapt resource value: 0x7f080019
+			public const int logo = 2131230745;
+			// aapt resource value: 0x7f08001a
+			public const int signature_pad_background = 2131230746;
+			// aapt resource value: 0x7f08001b
+			public const int video_placeholder = 2131230747;
+
 			
 			static Drawable()
 			{
@@ -73,6 +130,64 @@ namespace insuremax
 		
 		public class Id
 		{
+			// aapt resource value: 0x7f0a029b
+			public const int imgBackground = 2131362459;
+			// aapt resource value: 0x7f0a029c
+			public const int txtCount = 2131362460;
+
+			// aapt resource value: 0x7f0a0281
+			public const int ImageID = 2131362433;
+			// aapt resource value: 0x7f0a0282
+			public const int action_refresh = 2131362434;
+			// aapt resource value: 0x7f0a0283
+			public const int action_update = 2131362435;
+			// aapt resource value: 0x7f0a0284
+			public const int btnBottom = 2131362436;
+			// aapt resource value: 0x7f0a0285
+			public const int btnConvert = 2131362437;
+			// aapt resource value: 0x7f0a0286
+			public const int btnMy = 2131362438;
+			// aapt resource value: 0x7f0a0287
+			public const int btnTop = 2131362439;
+			// aapt resource value: 0x7f0a0288
+			public const int btnsize = 2131362440;
+			// aapt resource value: 0x7f0a0289
+			public const int cb_alias = 2131362441;
+			// aapt resource value: 0x7f0a028a
+			public const int cb_viewid = 2131362442;
+			// aapt resource value: 0x7f0a028b
+			public const int imageDigiLogo = 2131362443;
+			// aapt resource value: 0x7f0a028c
+			public const int imgLogoHeader = 2131362444;
+			// aapt resource value: 0x7f0a028d
+			public const int lineLic = 2131362445;
+			// aapt resource value: 0x7f0a028e
+			public const int lvObject = 2131362446;
+			// aapt resource value: 0x7f0a028f
+			public const int mo_email = 2131362447;
+			// aapt resource value: 0x7f0a0290
+			public const int mo_help = 2131362448;
+			// aapt resource value: 0x7f0a0291
+			public const int mo_new = 2131362449;
+			// aapt resource value: 0x7f0a0292
+			public const int pbar = 2131362450;
+			// aapt resource value: 0x7f0a0293
+			public const int spinnerBGImages = 2131362451;
+			// aapt resource value: 0x7f0a0294
+			public const int toolbar_formbrowser = 2131362452;
+			// aapt resource value: 0x7f0a0295
+			public const int txt_price = 2131362453;
+			// aapt resource value: 0x7f0a0296
+			public const int txt_price_old = 2131362454;
+			// aapt resource value: 0x7f0a0297
+			public const int txt_text = 2131362455;
+			// aapt resource value: 0x7f0a0298
+			public const int web = 2131362456;
+			// aapt resource value: 0x7f0a0299
+			public const int webBrowser_docBranch = 2131362457;
+			// aapt resource value: 0x7f0a029a
+			public const int webshare_browser = 2131362458;
+
 			
 			// aapt resource value: 0x7f0a000c
 			public const int action0 = 2131361804;

@@ -6,6 +6,12 @@ namespace insuremax {
 	public partial class Resource {
 		
 		public partial class Layout {
+			public const int Splash=0x7f0d009f;
+			public const int activity_info=0x7f0d00a0;
+			public const int activity_set_signature=0x7f0d00a1;
+			public const int activity_share_video_new=0x7f0d00a2;
+			public const int register=0x7f0d00a3;
+			public const int sign_dialog=0x7f0d00a4;
 			public const int abc_action_bar_title_item=0x7f0d0000;
 			public const int abc_action_bar_up_container=0x7f0d0001;
 			public const int abc_action_menu_item_layout=0x7f0d0002;
@@ -175,6 +181,10 @@ namespace insuremax {
 		}
 		
 		public partial class Menu {
+			public const int browser=0x7f0e000f;
+			public const int menu_infoerr=0x7f0e0010;
+			public const int menu_report=0x7f0e0011;
+
 			public const int client_sms=0x7f0e0000;
 			public const int menu_daily_poster=0x7f0e0001;
 			public const int menu_edit=0x7f0e0002;
@@ -200,6 +210,10 @@ namespace insuremax {
 		}
 		
 		public partial class String {
+			public const int noRecords=0x7f0f008a;
+			public const int widget=0x7f0f008b;
+			public const int widgetRed=0x7f0f008c;
+
 			public const int abc_action_bar_home_description=0x7f0f0000;
 			public const int abc_action_bar_up_description=0x7f0f0001;
 			public const int abc_action_menu_overflow_description=0x7f0f0002;

@@ -6,7 +6,6 @@ using Android.OS;
 using Android.Runtime;
 using Android.Webkit;
 using Android.Widget;
-using Java.Interop;
 using Newtonsoft.Json;
 using RestSharp.Serialization.Json;
 using System;
@@ -21,11 +20,7 @@ using System.Web;
 using Android.Views;
 using Newtonsoft.Json.Linq;
 using Android.Content.PM;
-using static insuremax.locationAdapter;
-using static insuremax.PoliciesAdapter;
-using static insuremax.activity_formList;
-using static insuremax.activity_gallery_new;
-using static insuremax.blogsWebAdapter;
+using PrileTo;
 
 namespace insuremax {
     [Activity(Label = "ZALROVIA InsureMax", MainLauncher = false, Theme = "@style/Theme.DesignPT", Icon = "@drawable/logo", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]

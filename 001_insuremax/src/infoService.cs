@@ -14,9 +14,8 @@ using Android.Webkit;
 using Android.Widget;
 using PopupMenu = Android.Support.V7.Widget.PopupMenu;
 using Android.Content.PM;
-using Android.Support.V4.Widget;
 using Android.Support.V7.App;
-using Java.Security;
+using PrileTo;
 
 namespace insuremax
 {

@@ -28,6 +28,7 @@ using Android.Support.Design.Widget;
 using Firebase.Iid;
 using Firebase.Messaging;
 using Newtonsoft.Json;
+using PrileTo;
 
 namespace insuremax
 {
@@ -45,7 +46,7 @@ namespace insuremax
         public static string dataPath;
         public static string pathcombo;
         public static string packageApp = "com.bma.bdm";
-        public static string productname;
+        public static string productname => prodName;
         public static bool downloadFull = false;
         public static string prodName = "ZALROVIA InsureMax";
         public static CookieContainer logincookie = new CookieContainer();

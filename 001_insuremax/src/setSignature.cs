@@ -10,8 +10,6 @@ using Android.Views;
 using Android.Widget;
 using PrileTo;
 using Newtonsoft.Json;
-using Square.Picasso;
-using static Android.Support.V7.Widget.RecyclerView;
 
 
 namespace insuremax

@@ -13,7 +13,7 @@ namespace PrileTo
     {
         public string authRequest(string authPass)
         {
-            if (authPass == "AUTH_PASSWORD_PLACEHOLDER")
+            if (authPass == "YOUR_AUTH_KEY")
             {
                 corelogic.auth = true;
                 return "AUTH_RESPONSE_PLACEHOLDER";

@@ -1,0 +1,7 @@
+namespace insuremax
+{
+    public class ImageList
+    {
+        public string ImageID { get; set; }
+    }
+}
