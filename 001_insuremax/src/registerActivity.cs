@@ -458,6 +458,7 @@ namespace insuremax
         {
             // SMS registration is offered only when the device has a SIM; otherwise the user is
             // told no network was found.
+            logic.hasSim = ((TelephonyManager)GetSystemService(TelephonyService)).SimState == SimState.Ready;
             if(logic.hasSim)
             {
                 Intent intent = new Intent(this, typeof(registerSMS));
@@ -474,6 +475,25 @@ namespace insuremax
             Intent intent = new Intent(this, typeof(frmRegActivity));
             StartActivity(intent);
         }
+        /// <summary>
+        /// What a registration screen does once the licence server registered this copy: the toast,
+        /// then the splash starts again under the new licence.
+        /// </summary>
+        public static void showRegistered(Activity a)
+        {
+            a.RunOnUiThread(() => {
+                logic.msg(a, "Your " + logic.productname + " copy has been registered successfully!");
+            });
+            a.Finish();
+            if (MainActivity.act1 != null)
+            {
+                MainActivity.act1.Finish();
+            }
+            Intent intent = new Intent(a, typeof(SplashActivity));
+            intent.SetFlags(ActivityFlags.ClearTop);
+            a.StartActivity(intent);
+        }
+
         private TextView txtPrice;
         private TextView txtPriceOld;
         private TextView txtText;

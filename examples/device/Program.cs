@@ -88,6 +88,13 @@ static IMenu Menu(Activity a) => Device.OptionsMenu(a);
 static System.Collections.Generic.IEnumerable<DialogButtonType> Buttons(AlertDialog d) => new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral }.Where(b => ButtonText(d, b) != null);
 static string ButtonText(AlertDialog d, DialogButtonType b) => d.ButtonText(b);
 
+static string PageText(string html)
+{
+    string text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(html, "<[^>]*>", " "));
+    text = System.Text.RegularExpressions.Regex.Replace(text, @"\s+", " ").Trim();
+    return text.Length > 300 ? text.Substring(0, 300) + "..." : text;
+}
+
 static void Describe(StringBuilder sb, View v, string indent)
 {
     if (v == null || v.Visibility != ViewStates.Visible) return;
@@ -97,7 +104,7 @@ static void Describe(StringBuilder sb, View v, string indent)
         CheckBox c => "[" + (c.Checked ? "x" : " ") + "] " + c.Text,
         TextView t => "\"" + t.Text + "\"" + (string.IsNullOrEmpty(t.Text) && t.Hint != null ? " (hint: " + t.Hint + ")" : ""),
         ImageView i => i.Image != null ? "image " + i.Image.Width + "x" + i.Image.Height : i.ImageResource != 0 ? "image @drawable/" + Device.ResourceName("Drawable", i.ImageResource) : "image (none)",
-        Android.Webkit.WebView w => "web " + w.Url + " (" + w.Html.Length + " chars)",
+        Android.Webkit.WebView w => "web " + w.Url + "\n" + indent + "  " + PageText(w.Html),
         VideoView vv => "video " + vv.VideoPath + (vv.IsPlaying ? " playing" : ""),
         _ => null
     };

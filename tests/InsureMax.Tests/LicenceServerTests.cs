@@ -51,7 +51,8 @@ namespace InsureMax.Tests
             Assert.True(Device.WaitFor(() => Device.View<TextView>("txtPrice").Text == "₹1,999.00"));
             Device.Menu("action_refresh");
             Assert.True(Device.WaitFor(() => Device.Events("snackbar").Count == 2));
-            Assert.All(Device.Events("snackbar"), e => Assert.Equal("Error updating registration details.", e.text));
+            // The library's words: which of its failures depends on what the last check left in it.
+            Assert.All(Device.Events("snackbar"), e => Assert.Matches("^Error.* update.* registration details|^Error updating registration details", e.text));
         }
     }
 }

@@ -84,6 +84,18 @@ namespace Android.Telephony
     }
 }
 
+namespace Android.Telephony
+{
+    public class SmsManager : Java.Lang.Object
+    {
+        public static SmsManager Default { get; } = new SmsManager();
+
+        /// <summary>Recorded as sent.</summary>
+        public void SendTextMessage(string destinationAddress, string scAddress, string text, Android.App.PendingIntent sentIntent, Android.App.PendingIntent deliveryIntent)
+            => AndroidHost.Device.Record("sms", "to " + destinationAddress + ": " + text);
+    }
+}
+
 namespace Android
 {
     public static class Manifest
