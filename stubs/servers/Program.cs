@@ -22,6 +22,7 @@ var app = builder.Build();
 var sites = new Dictionary<string, Func<HttpContext, Task>>(StringComparer.OrdinalIgnoreCase);
 Licence.Map(sites);
 Prices.Map(sites, Path.Combine(dir, "data"));
+Profiles.Map(sites);
 app.Run(ctx => sites.TryGetValue(ctx.Request.Host.Host, out var site) ? site(ctx) : NotFound(ctx));
 
 await app.StartAsync();

@@ -40,7 +40,8 @@ namespace AndroidHost
         public static string SdCard => Path.Combine(Folder, "sdcard");
         public static string DataDir => Path.Combine(Folder, "data", "data", Manifest.Package);
         public static string MediaDir => Path.Combine(SdCard, "Android", "media", Manifest.Package);
-        public static string AndroidId => "a1b2c3d4e5f60718";
+        /// <summary>Stable for a phone: made from its folder.</summary>
+        public static string AndroidId => Convert.ToHexString(System.Security.Cryptography.SHA256.HashData(System.Text.Encoding.UTF8.GetBytes(Folder))).Substring(0, 16).ToLowerInvariant();
         public static ManifestInfo Manifest { get; private set; } = new ManifestInfo();
         public static Context AppContext { get; } = new ApplicationContext();
 
@@ -139,16 +140,19 @@ namespace AndroidHost
                 Stack.Add(act);
                 History.Add(act);
                 Changed();
-                try
+                bool created = false;
+                RunOnUi(() =>
                 {
                     act.PerformCreate(null);
+                    created = true;
+                    if (act.IsFinishing) return;
                     var menu = new Android.Views.Menu();
                     act.OnCreateOptionsMenu(menu);
                     act.OptionsMenu = menu;
                     act.PerformStart();
                     act.PerformResume();
-                }
-                catch (Exception e) { Crash(e); Close(act, false); }
+                });
+                if (!created) Close(act, false);
                 if (below != null && !below.IsFinishing && (NoHistory(below)) && Stack.Contains(act)) Close(below, false);
             }
         }
@@ -164,15 +168,14 @@ namespace AndroidHost
             bool wasTop = Stack.LastOrDefault() == a;
             Stack.Remove(a);
             Changed();
-            try
+            RunOnUi(() =>
             {
                 a.PerformPause();
                 a.PerformDestroy();
                 if (deliver && a.Caller != null && a.RequestCode >= 0 && Stack.Contains(a.Caller))
                     a.Caller.PerformActivityResult(a.RequestCode, a.ResultCode, a.ResultData);
                 if (deliver && wasTop && Stack.Count > 0) Stack.Last().PerformResume();
-            }
-            catch (Exception e) { Crash(e); }
+            });
         }
 
         // ---- the touch screen ----
@@ -190,42 +193,50 @@ namespace AndroidHost
             }
         }
 
-        public static void Tap(string idName) => OnUi(() => View<View>(idName).PerformClick());
+        public static void Tap(string idName) { var v = View<View>(idName); OnUi(() => v.PerformClick()); }
 
-        public static void Type(string idName, string text) => OnUi(() => View<Android.Widget.TextView>(idName).Text = text);
+        public static void Type(string idName, string text) { var v = View<Android.Widget.TextView>(idName); OnUi(() => v.Text = text); }
 
         /// <summary>Touches row N of a list or spinner.</summary>
-        public static void Item(string idName, int position) => OnUi(() =>
+        public static void Item(string idName, int position)
         {
             var v = View<Android.Widget.AdapterView>(idName);
-            if (v is Android.Widget.ListView l) l.PerformItemClick(l.GetRowView(position), position, position);
-            else if (v is Android.Widget.Spinner s) s.SetSelection(position);
-        });
+            if (position < 0 || position >= v.RowCount) throw new InvalidOperationException("no row " + position);
+            if (v is Android.Widget.ListView l) OnUi(() => l.PerformItemClick(l.GetRowView(position), position, position));
+            else if (v is Android.Widget.Spinner s) OnUi(() => s.SetSelection(position));
+        }
 
         /// <summary>Chooses an item of the options menu or the open popup menu by its id name (or number); "home" is the up arrow.</summary>
-        public static void Menu(string idName) => OnUi(() =>
+        public static void Menu(string idName)
         {
-            if (OpenPopup != null)
+            var p = OpenPopup;
+            if (p != null)
             {
-                var p = OpenPopup;
-                p.Choose(p.Menu.Items.First(i => i.ItemId.ToString() == idName || i.Title == idName));
+                var chosen = p.Menu.Items.FirstOrDefault(i => i.ItemId.ToString() == idName || i.Title == idName) ?? throw new InvalidOperationException("no popup item '" + idName + "'");
+                OnUi(() => p.Choose(chosen));
                 return;
             }
-            var top = Top;
+            var top = Top ?? throw new InvalidOperationException("no activity is open");
             IMenuItem item = idName == "home" ? new MenuItem { ItemId = Android.Resource.Id.Home }
                 : top.OptionsMenu?.Items.FirstOrDefault(i => i.ItemId == ResourceId("Id", idName)) ?? throw new InvalidOperationException("no menu item '" + idName + "'");
-            top.OnOptionsItemSelected(item);
-        });
+            OnUi(() => top.OnOptionsItemSelected(item));
+        }
 
-        public static void Button(DialogButtonType which) => OnUi(() => ((AlertDialog)OpenDialog ?? throw new InvalidOperationException("no dialog is open")).Click(which));
-
-        public static void Back() => OnUi(() =>
+        public static void Button(DialogButtonType which)
         {
-            if (OpenDialog != null) { OpenDialog.Dismiss(); return; }
-            Top?.OnBackPressed();
-        });
+            var d = (AlertDialog)OpenDialog ?? throw new InvalidOperationException("no dialog is open");
+            if (d.ButtonText(which) == null) throw new InvalidOperationException("the dialog has no " + which + " button");
+            OnUi(() => d.Click(which));
+        }
 
-        static void OnUi(Action a) { lock (Ui) a(); Changed(); }
+        public static void Back()
+        {
+            var d = OpenDialog;
+            var top = Top;
+            OnUi(() => { if (d != null) d.Dismiss(); else top?.OnBackPressed(); });
+        }
+
+        static void OnUi(Action a) => RunOnUi(a);
 
         // ---- the system: permissions, choosers, packages ----
 
@@ -311,12 +322,27 @@ namespace AndroidHost
 
         // ---- threads ----
 
+        /// <summary>Runs app code as the UI thread does: under the UI lock, with the UI's synchronization
+        /// context (so that awaits come back to it); what it throws is recorded as a crash.</summary>
         internal static void RunOnUi(Action action)
         {
             lock (Ui)
+            {
+                var previous = SynchronizationContext.Current;
+                SynchronizationContext.SetSynchronizationContext(UiContext.Instance);
                 try { action(); }
                 catch (Exception e) { Crash(e); }
+                finally { SynchronizationContext.SetSynchronizationContext(previous); }
+            }
             Changed();
+        }
+
+        class UiContext : SynchronizationContext
+        {
+            public static readonly UiContext Instance = new UiContext();
+            public override void Post(SendOrPostCallback d, object state) => Background(() => RunOnUi(() => d(state)));
+            public override void Send(SendOrPostCallback d, object state) => RunOnUi(() => d(state));
+            public override SynchronizationContext CreateCopy() => this;
         }
 
         internal static void Background(Func<Task> work)

@@ -40,6 +40,13 @@ namespace Android.Graphics
             return new Bitmap(sk);
         }
 
+        public static Bitmap CreateBitmap(Bitmap source, int x, int y, int width, int height)
+        {
+            var sk = new SKBitmap(width, height, SKColorType.Rgba8888, SKAlphaType.Premul);
+            source.Sk.ExtractSubset(sk, new SKRectI(x, y, x + width, y + height));
+            return new Bitmap(sk.Copy());
+        }
+
         public static Bitmap CreateScaledBitmap(Bitmap src, int dstWidth, int dstHeight, bool filter)
             => new Bitmap(src.Sk.Resize(new SKImageInfo(dstWidth, dstHeight, SKColorType.Rgba8888, SKAlphaType.Premul), new SKSamplingOptions(filter ? SKFilterMode.Linear : SKFilterMode.Nearest)));
 
