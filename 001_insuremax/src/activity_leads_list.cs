@@ -64,6 +64,7 @@ namespace insuremax
 
         public override bool OnCreateOptionsMenu(IMenu menu)
         {
+            menu.Add(0, Resource.Id.mo_new, 0, "Import");
             return base.OnCreateOptionsMenu(menu);
         }
         public override bool OnOptionsItemSelected(IMenuItem item)

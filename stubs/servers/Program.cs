@@ -23,6 +23,7 @@ var sites = new Dictionary<string, Func<HttpContext, Task>>(StringComparer.Ordin
 Licence.Map(sites);
 Prices.Map(sites, Path.Combine(dir, "data"));
 Profiles.Map(sites);
+Updates.Map(sites, Path.Combine(dir, "data"));
 app.Run(ctx => sites.TryGetValue(ctx.Request.Host.Host, out var site) ? site(ctx) : NotFound(ctx));
 
 await app.StartAsync();
