@@ -553,6 +553,7 @@ namespace insuremax
                 Canvas canvas = new Canvas(sourceBitmap);
                 Paint paint = new Paint(PaintFlags.AntiAlias);
                 logic.CopyFont(this, "arial_reg.ttf");
+                logic.CopyFont(this);
                 Typeface t = Typeface.CreateFromFile(logic.path + "arial_reg.ttf");
                 paint.Color = color;
                 paint.FakeBoldText = false;

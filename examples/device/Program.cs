@@ -46,7 +46,7 @@ while ((line = Console.ReadLine()) != null)
             case "pick": Device.Pick(string.Join(" ", words.Skip(1))); Device.WaitIdle(); break;
             case "install": Device.Install(words[1]); break;
             case "back": Device.Back(); Device.WaitIdle(); break;
-            case "wait": Device.WaitIdle(); break;
+            case "wait": Device.WaitIdle(3000); break;
             case "screen": break;
             default: Console.WriteLine("unknown command: " + words[0]); continue;
         }

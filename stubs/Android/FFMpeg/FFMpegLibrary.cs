@@ -15,8 +15,10 @@ namespace Vivek.FFMpeg.Xamarin
         {
             var psi = new ProcessStartInfo("ffmpeg") { RedirectStandardError = true, RedirectStandardOutput = true };
             foreach (var a in Split(command)) psi.ArgumentList.Add(a);
-            using (var p = Process.Start(psi))
+            AndroidHost.Device.Working(1);
+            try
             {
+                using var p = Process.Start(psi);
                 p.ErrorDataReceived += (s, e) => { if (e.Data != null) logger?.Invoke(e.Data); };
                 p.BeginErrorReadLine();
                 using (token.Register(() => { try { p.Kill(); } catch { } }))
@@ -24,6 +26,7 @@ namespace Vivek.FFMpeg.Xamarin
                 token.ThrowIfCancellationRequested();
                 return p.ExitCode;
             }
+            finally { AndroidHost.Device.Working(-1); }
         }
 
         /// <summary>Splits a command line as a shell does: spaces separate, double quotes group.</summary>

@@ -119,7 +119,7 @@ namespace AndroidHost
                     Record("chooser", intent.GetExtra(Intent.ExtraTitle) + " (" + inner.Type + ")");
                     return;
                 }
-                lock (Sent) Sent.Add(intent);
+                lock (Sent) Sent.Add(inner ?? intent);
                 Record("intent", (inner ?? intent).ToString());
                 return;
             }
@@ -352,6 +352,9 @@ namespace AndroidHost
         }
 
         internal static void Background(Action work) => Background(() => { work(); return Task.CompletedTask; });
+
+        /// <summary>Counts work that runs outside the app's threads (a process), so that WaitIdle waits for it.</summary>
+        internal static void Working(int delta) { Interlocked.Add(ref busy, delta); Changed(); }
 
         public static void Changed() => Interlocked.Exchange(ref lastChange, Stopwatch.GetTimestamp());
 

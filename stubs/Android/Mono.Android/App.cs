@@ -138,7 +138,8 @@ namespace Android.App
     {
         public ProgressDialog(Context context) : base(context) { }
         public bool Indeterminate { get; set; }
-        public int Progress { get; set; }
+        int progress;
+        public int Progress { get => progress; set { progress = value; AndroidHost.Device.Changed(); } }
         public void SetProgressStyle(ProgressDialogStyle style) { }
 
         public static ProgressDialog Show(Context context, string title, string message, bool indeterminate)

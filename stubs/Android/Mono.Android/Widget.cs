@@ -137,7 +137,17 @@ namespace Android.Widget
     {
         public Spinner(Context context) : base(context) { }
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-        public ISpinnerAdapter Adapter { get => (ISpinnerAdapter)RawAdapter; set { RawAdapter = value; AndroidHost.Device.Changed(); } }
+        /// <summary>As on Android, a spinner with rows selects the first one once it is laid out.</summary>
+        public ISpinnerAdapter Adapter
+        {
+            get => (ISpinnerAdapter)RawAdapter;
+            set
+            {
+                RawAdapter = value;
+                AndroidHost.Device.Changed();
+                if (value != null && value.Count > 0) AndroidHost.Device.Background(() => AndroidHost.Device.RunOnUi(() => SetSelection(0)));
+            }
+        }
         public int SelectedItemPosition { get; private set; }
 
         public void SetSelection(int position)
