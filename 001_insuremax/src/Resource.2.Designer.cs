@@ -130,6 +130,21 @@ namespace insuremax
 		
 		public class Id
 		{
+			// aapt resource value: 0x7f0a029d
+			public const int btnBDM = 2131362461;
+			// aapt resource value: 0x7f0a029e
+			public const int btnBranchLocator = 2131362462;
+			// aapt resource value: 0x7f0a029f
+			public const int btnCommission = 2131362463;
+			// aapt resource value: 0x7f0a02a0
+			public const int btnDoctorLocator = 2131362464;
+			// aapt resource value: 0x7f0a02a1
+			public const int btnLeads = 2131362465;
+			// aapt resource value: 0x7f0a02a2
+			public const int btnLicense = 2131362466;
+			// aapt resource value: 0x7f0a02a3
+			public const int btnVideoAds = 2131362467;
+
 			// aapt resource value: 0x7f0a029b
 			public const int imgBackground = 2131362459;
 			// aapt resource value: 0x7f0a029c

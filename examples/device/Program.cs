@@ -13,7 +13,7 @@ using AndroidHost;
 string folder = Environment.GetEnvironmentVariable("DEVICE_DIR") ?? Path.Combine(Path.GetTempPath(), "insuremax-device");
 Device.Boot(typeof(insuremax.SplashActivity).Assembly, folder);
 Console.WriteLine("device folder: " + Device.Folder);
-Console.WriteLine("commands: start [Activity] [key=value ...] | tap ID | type ID TEXT | item ID N | menu ID | button positive|negative|neutral | grant | deny | pick PATH | install PACKAGE | back | wait | screen | quit");
+Console.WriteLine("commands: start [Activity] [key=value ...] | tap ID | type ID TEXT | item ID N | link ID N | menu ID | button positive|negative|neutral | grant | deny | pick PATH | install PACKAGE | back | wait | screen | quit");
 
 string line;
 while ((line = Console.ReadLine()) != null)
@@ -45,6 +45,12 @@ while ((line = Console.ReadLine()) != null)
             case "deny": Device.Deny(); Device.WaitIdle(); break;
             case "pick": Device.Pick(string.Join(" ", words.Skip(1))); Device.WaitIdle(); break;
             case "install": Device.Install(words[1]); break;
+            case "link":
+                var links = System.Text.RegularExpressions.Regex.Matches(Device.View<Android.Webkit.WebView>(words[1]).Html, "href=['\"]([^'\"]*)['\"]");
+                string url = links[int.Parse(words[2])].Groups[1].Value;
+                lock (Device.Ui) Device.View<Android.Webkit.WebView>(words[1]).ClickLink(url);
+                Device.WaitIdle();
+                break;
             case "back": Device.Back(); Device.WaitIdle(); break;
             case "wait": Device.WaitIdle(3000); break;
             case "screen": break;
@@ -90,7 +96,8 @@ static string ButtonText(AlertDialog d, DialogButtonType b) => d.ButtonText(b);
 
 static string PageText(string html)
 {
-    string text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(html, "<[^>]*>", " "));
+    string text = System.Text.RegularExpressions.Regex.Replace(html, "<style.*?</style>", " ", System.Text.RegularExpressions.RegexOptions.Singleline | System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+    text = System.Net.WebUtility.HtmlDecode(System.Text.RegularExpressions.Regex.Replace(text, "<[^>]*>", " "));
     text = System.Text.RegularExpressions.Regex.Replace(text, @"\s+", " ").Trim();
     return text.Length > 300 ? text.Substring(0, 300) + "..." : text;
 }

@@ -24,6 +24,7 @@ Licence.Map(sites);
 Prices.Map(sites, Path.Combine(dir, "data"));
 Profiles.Map(sites);
 Updates.Map(sites, Path.Combine(dir, "data"));
+Locator.Map(sites, Path.Combine(dir, "data"));
 app.Run(ctx => sites.TryGetValue(ctx.Request.Host.Host, out var site) ? site(ctx) : NotFound(ctx));
 
 await app.StartAsync();

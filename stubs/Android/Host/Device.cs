@@ -121,6 +121,8 @@ namespace AndroidHost
                 }
                 lock (Sent) Sent.Add(inner ?? intent);
                 Record("intent", (inner ?? intent).ToString());
+                // Going to another app leaves a NoHistory activity, which then goes.
+                lock (Ui) if (from is Activity f && f == Stack.LastOrDefault() && NoHistory(f)) Close(f, false);
                 return;
             }
             lock (Ui)
