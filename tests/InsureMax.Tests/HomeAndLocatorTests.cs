@@ -15,9 +15,7 @@ namespace InsureMax.Tests
     {
         static void StartHome()
         {
-            Device.Launch();
-            Device.Grant();
-            Assert.True(Device.WaitFor(() => Device.Top is registerActivity));
+            StartToRegistration();
             Device.Start(new Intent(Device.AppContext, typeof(MainActivity)));
         }
 

@@ -17,9 +17,7 @@ namespace InsureMax.Tests
         /// <summary>Starts the app, then puts one search with two leads in its database, as the lead extractor would.</summary>
         static void StartWithLeads(bool withLeads = true)
         {
-            Device.Launch();
-            Device.Grant();
-            Assert.True(Device.WaitFor(() => Device.Top is registerActivity));
+            StartToRegistration();
             if (!withLeads) return;
             logic.db.sqldb.ExecSQL("INSERT INTO lead_search (search_term) VALUES (?)", new Java.Lang.Object[] { "Motor Insurance" });
             foreach (var (name, mobile, address) in new[] { ("Anil Shah", "9000000101", "12 MG Road, Pune"), ("Beena Rao", "9000000102", "4 Lake View, Mysuru") })

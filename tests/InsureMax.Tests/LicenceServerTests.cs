@@ -9,13 +9,6 @@ namespace InsureMax.Tests
     /// <summary>Run under stubs/run: the stand-in servers answer, and the licence server refuses.</summary>
     public class LicenceServerTests : Phone
     {
-        void StartToRegistration()
-        {
-            Device.Launch();
-            Device.Grant();
-            Assert.True(Device.WaitFor(() => Device.Top is registerActivity));
-        }
-
         [Fact]
         public void Registration_screen_shows_the_prices()
         {

@@ -17,6 +17,14 @@ namespace InsureMax.Tests
             Device.Boot(typeof(insuremax.SplashActivity).Assembly, folder);
         }
 
+        /// <summary>Starts the app and grants its permissions: with no licence, it stops at registration.</summary>
+        protected static void StartToRegistration()
+        {
+            Device.Launch();
+            Device.Grant();
+            Assert.True(Device.WaitFor(() => Device.Top is insuremax.registerActivity));
+        }
+
         protected static string[] Toasts => Device.Events("toast").Select(e => e.text).ToArray();
 
         public void Dispose()

@@ -16,9 +16,7 @@ namespace InsureMax.Tests
         /// <summary>Opens the profile as the home screen does on a trial licence, whose key is the machine id.</summary>
         static setSignature OpenProfile()
         {
-            Device.Launch();
-            Device.Grant();
-            Assert.True(Device.WaitFor(() => Device.Top is registerActivity));
+            StartToRegistration();
             logic.regMode = "1";
             var screen = (setSignature)Device.Start(new Intent(Device.AppContext, typeof(setSignature)));
             Assert.True(Device.WaitFor(() => Device.OpenDialog == null));

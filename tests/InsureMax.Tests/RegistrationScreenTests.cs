@@ -13,13 +13,6 @@ namespace InsureMax.Tests
     {
         const string Refusal = "Error: this registration request was refused by the licence server.";
 
-        void StartToRegistration()
-        {
-            Device.Launch();
-            Device.Grant();
-            Assert.True(Device.WaitFor(() => Device.Top is registerActivity));
-        }
-
         static bool PageHas(string text) => Device.Top != null && Device.View<WebView>("webViewReg").Html.Contains(text);
 
         [Fact]

@@ -19,9 +19,7 @@ namespace InsureMax.Tests
 
         static void StartApp()
         {
-            Device.Launch();
-            Device.Grant();
-            Assert.True(Device.WaitFor(() => Device.Top is registerActivity));
+            StartToRegistration();
             activity_video_ads.mediaPlayer = null;
         }
 
