@@ -79,7 +79,7 @@ static string Screen()
             sb.AppendLine("  [dialog] " + d.TitleText + (string.IsNullOrEmpty(d.Message) ? "" : ": " + d.Message));
             if (d.View != null) Describe(sb, d.View, "    ");
             foreach (var b in new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral })
-                if (Buttons(d).Contains(b)) sb.AppendLine("    button " + b.ToString().ToLower() + ": " + ButtonText(d, b));
+                if (d.ButtonText(b) != null) sb.AppendLine("    button " + b.ToString().ToLower() + ": " + d.ButtonText(b));
         }
         if (Device.OpenPopup != null) sb.AppendLine("  [popup] " + string.Join(", ", Device.OpenPopup.Menu.Items.Select(i => i.ItemId + "=" + i.Title)));
         if (Device.PendingPermissions != null) sb.AppendLine("  [permission request] " + Device.PendingPermissions + " (grant / deny)");
@@ -91,8 +91,6 @@ static string Screen()
 
 static View View(Activity a) => Device.ContentView(a);
 static IMenu Menu(Activity a) => Device.OptionsMenu(a);
-static System.Collections.Generic.IEnumerable<DialogButtonType> Buttons(AlertDialog d) => new[] { DialogButtonType.Positive, DialogButtonType.Negative, DialogButtonType.Neutral }.Where(b => ButtonText(d, b) != null);
-static string ButtonText(AlertDialog d, DialogButtonType b) => d.ButtonText(b);
 
 static string PageText(string html)
 {

@@ -195,17 +195,17 @@ namespace AndroidHost
             }
         }
 
-        public static void Tap(string idName) { var v = View<View>(idName); OnUi(() => v.PerformClick()); }
+        public static void Tap(string idName) { var v = View<View>(idName); RunOnUi(() => v.PerformClick()); }
 
-        public static void Type(string idName, string text) { var v = View<Android.Widget.TextView>(idName); OnUi(() => v.Text = text); }
+        public static void Type(string idName, string text) { var v = View<Android.Widget.TextView>(idName); RunOnUi(() => v.Text = text); }
 
         /// <summary>Touches row N of a list or spinner.</summary>
         public static void Item(string idName, int position)
         {
             var v = View<Android.Widget.AdapterView>(idName);
             if (position < 0 || position >= v.RowCount) throw new InvalidOperationException("no row " + position);
-            if (v is Android.Widget.ListView l) OnUi(() => l.PerformItemClick(l.GetRowView(position), position, position));
-            else if (v is Android.Widget.Spinner s) OnUi(() => s.SetSelection(position));
+            if (v is Android.Widget.ListView l) RunOnUi(() => l.PerformItemClick(l.GetRowView(position), position, position));
+            else if (v is Android.Widget.Spinner s) RunOnUi(() => s.SetSelection(position));
         }
 
         /// <summary>Chooses an item of the options menu or the open popup menu by its id name (or number); "home" is the up arrow.</summary>
@@ -215,30 +215,29 @@ namespace AndroidHost
             if (p != null)
             {
                 var chosen = p.Menu.Items.FirstOrDefault(i => i.ItemId.ToString() == idName || i.Title == idName) ?? throw new InvalidOperationException("no popup item '" + idName + "'");
-                OnUi(() => p.Choose(chosen));
+                RunOnUi(() => p.Choose(chosen));
                 return;
             }
             var top = Top ?? throw new InvalidOperationException("no activity is open");
             IMenuItem item = idName == "home" ? new MenuItem { ItemId = Android.Resource.Id.Home }
                 : top.OptionsMenu?.Items.FirstOrDefault(i => i.ItemId == ResourceId("Id", idName)) ?? throw new InvalidOperationException("no menu item '" + idName + "'");
-            OnUi(() => top.OnOptionsItemSelected(item));
+            RunOnUi(() => top.OnOptionsItemSelected(item));
         }
 
         public static void Button(DialogButtonType which)
         {
             var d = (AlertDialog)OpenDialog ?? throw new InvalidOperationException("no dialog is open");
             if (d.ButtonText(which) == null) throw new InvalidOperationException("the dialog has no " + which + " button");
-            OnUi(() => d.Click(which));
+            RunOnUi(() => d.Click(which));
         }
 
         public static void Back()
         {
             var d = OpenDialog;
             var top = Top;
-            OnUi(() => { if (d != null) d.Dismiss(); else top?.OnBackPressed(); });
+            RunOnUi(() => { if (d != null) d.Dismiss(); else top?.OnBackPressed(); });
         }
 
-        static void OnUi(Action a) => RunOnUi(a);
 
         // ---- the system: permissions, choosers, packages ----
 
@@ -270,7 +269,7 @@ namespace AndroidHost
                 else if (dontAskAgain) deniedOnce.Remove(p);
                 else deniedOnce.Add(p);
             }
-            OnUi(() => activity.OnRequestPermissionsResult(code, permissions, results));
+            RunOnUi(() => activity.OnRequestPermissionsResult(code, permissions, results));
         }
 
         /// <summary>Answers the open chooser with a file, handed back as a content URI.</summary>
@@ -279,7 +278,7 @@ namespace AndroidHost
             var (activity, code, type) = pendingChooser ?? throw new InvalidOperationException("no chooser is open");
             pendingChooser = null;
             var data = new Intent().SetData(Android.Net.Uri.Parse("content://androidhost.documents/document/" + Uri.EscapeDataString(Path.GetFullPath(path))));
-            OnUi(() => activity.PerformActivityResult(code, Result.Ok, data));
+            RunOnUi(() => activity.PerformActivityResult(code, Result.Ok, data));
         }
 
         internal static string PathOf(Android.Net.Uri uri)
