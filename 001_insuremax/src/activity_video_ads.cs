@@ -295,19 +295,19 @@ namespace insuremax
                     {
                         // "scale=W:-2" fits the image to the video's width and keeps its aspect
                         // ratio with an even height. vstack needs both inputs to be the same
-                        // width. The image is stacked below the video, and -y overwrites any
-                        // existing output.
-                        command = "-y -i \"" + videoPath + "\" -i " + tempImage + " -filter_complex \"[1:v]scale=" + mediaPlayer.VideoWidth + ":-2[bottom];[0:v][bottom]vstack\" " + logic.sharePath + fileName;
+                        // width. The image is stacked below the video, -vsync 0 keeps the clip's
+                        // own frames, and -y overwrites any existing output.
+                        command = "-y -i \"" + videoPath + "\" -i " + tempImage + " -filter_complex \"[1:v]scale=" + mediaPlayer.VideoWidth + ":-2[bottom];[0:v][bottom]vstack\" -vsync 0 " + logic.sharePath + fileName;
                     }
                     else
                     {
                         // Same as above, plus the text from the MOBILE field drawn at 50% white
-                        // opacity, centred on the stacked frame.
+                        // opacity, centred on the stacked frame, and -vsync 0 as above.
                         command = "-y -i \"" + videoPath + "\" -i " + tempImage + " -filter_complex \"[1:v]scale=" + mediaPlayer.VideoWidth + ":-2[bottom];[0:v][bottom]vstack\",drawtext=\"" +
                                     logic.path + "arial.ttf:text='" + options + "':" +
                                     "fontcolor=white@0.5:fontsize=25:" +
                                      "x=(w-text_w)/2:" +
-                                     "y=(h-text_h)/2\" " +
+                                     "y=(h-text_h)/2\" -vsync 0 " +
                                      logic.sharePath + fileName;
                     }
 

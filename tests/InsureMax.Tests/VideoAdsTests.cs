@@ -69,6 +69,9 @@ namespace InsureMax.Tests
             var probe = new Android.Media.MediaPlayer();
             probe.SetDataSource(made);
             Assert.Equal((320, 320), (probe.VideoWidth, probe.VideoHeight));
+            var frames = new ProcessStartInfo("ffprobe", $"-v error -select_streams v:0 -show_entries stream=nb_frames -of csv=p=0 \"{made}\"") { RedirectStandardOutput = true };
+            using (var p = Process.Start(frames))
+                Assert.Equal("10", p.StandardOutput.ReadToEnd().Trim());
             Assert.True(File.Exists(logic.path + "arial.ttf"));
         }
 
