@@ -55,8 +55,8 @@ namespace insuremax
         string tempImage = "";
 
         /// <summary>
-        /// Static and assigned only once a video is prepared. Until then it holds nothing, or the
-        /// player from an earlier video or instance.
+        /// Static and assigned only once a video is prepared. Until then it holds nothing: each
+        /// new video clears it.
         /// </summary>
         public static MediaPlayer mediaPlayer;
         MediaController mController;
@@ -92,6 +92,7 @@ namespace insuremax
         string fileName = "";
 
         string profile;
+        bool edited;
 
         private CancellationTokenSource cts;
 
@@ -149,7 +150,7 @@ namespace insuremax
 
             // With no downloaded backgrounds the spinner gets no adapter and createImage is not
             // run here. The default imageId path is then only drawn after a later edit or colour
-            // change.
+            // change, once that file exists.
             List<ImageList> imagelist = getImages();
             if (imagelist.Count == 0)
             {
@@ -194,6 +195,7 @@ namespace insuremax
             .SetPositiveButton("OK", (s, args) =>
             {
                 logic.signature = txtText.Text;
+                edited = true;
                 createImage();
             })
             .SetNegativeButton("Cancel", (s, args) =>
@@ -283,7 +285,7 @@ namespace insuremax
             {
                 fileName = "BL_" + logic.getTimeStamp() + ".mp4";
 
-                if (!string.IsNullOrEmpty(filePath))
+                if (!string.IsNullOrEmpty(filePath) && mediaPlayer != null)
                 {
                     // Both INI branches apply the same "^" to ":" substitution as createImage.
                     // Apostrophes are removed because the text is inserted between single quotes
@@ -387,7 +389,8 @@ namespace insuremax
                 }
                 else
                 {
-                    // Without a chosen video no command is built and no dialog is shown.
+                    // Without a chosen and prepared video no command is built and no dialog is
+                    // shown.
                     logic.smsg(btnDown, "Please select a video first", false);
                 }
             }
@@ -524,8 +527,9 @@ namespace insuremax
                 string email = logic.readINI("EMAIL").Replace("^", ":");
                 profile = name + "\n" + designation + "\n" + mobile + "\n" + email;
                 // Profiles shorter than 15 characters, such as those with empty INI fields and
-                // only newlines, fall back to the saved signature.
-                if(profile.Length < 15)
+                // only newlines, fall back to the saved signature, and so does the text from the
+                // Edit dialog once it is saved there.
+                if(profile.Length < 15 || edited)
                 {
                     profile = logic.signature;
                 }
@@ -547,6 +551,8 @@ namespace insuremax
                 // bitmap.
                 options.InMutable = true;
                 Bitmap sourceBitmap = BitmapFactory.DecodeFile(imageId, options);
+                // Without a background, as before any is downloaded, there is nothing to draw on.
+                if (sourceBitmap == null) return;
                 width = sourceBitmap.Width;
                 height = sourceBitmap.Height;
 
@@ -677,8 +683,10 @@ namespace insuremax
 
         void playVideo()
         {
-            // Stops any current playback before switching to the new source.
+            // Stops any current playback before switching to the new source, and drops the
+            // old player so that only this video's player is read.
             stopVideo();
+            mediaPlayer = null;
 
             mController = new MediaController(this);
             mController.SetAnchorView(videoView);

@@ -21,6 +21,7 @@ namespace InsureMax.Tests
         {
             StartToRegistration();
             activity_video_ads.mediaPlayer = null;
+            logic.isRegistered = false;
         }
 
         static void Ffmpeg(params string[] args)
@@ -58,8 +59,19 @@ namespace InsureMax.Tests
             Ffmpeg("-f", "lavfi", "-i", "testsrc=size=320x240:rate=10", "-t", "1", "-pix_fmt", "yuv420p", clip);
             logic.writeINI("MOBILE", "9000000001");
 
+            string other = Path.Combine(Device.SdCard, "other.mp4");
+            Ffmpeg("-f", "lavfi", "-i", "testsrc=size=160x120:rate=10", "-t", "1", "-pix_fmt", "yuv420p", other);
+
             OpenAds();
-            OpenVideo(clip);
+            OpenVideo(other);
+            Device.Tap("btnOpen");
+            lock (Device.Ui)
+            {
+                Device.Pick(clip);
+                Device.Tap("btnConvert");
+            }
+            Assert.Equal("Please select a video first", Device.Events("snackbar").Last().text);
+            Assert.True(Device.WaitFor(() => activity_video_ads.mediaPlayer?.VideoWidth == 320));
             Assert.Equal((320, 1000), (activity_video_ads.mediaPlayer.VideoWidth, activity_video_ads.mediaPlayer.Duration));
             Device.Tap("btnConvert");
 
@@ -118,6 +130,31 @@ namespace InsureMax.Tests
         }
 
         [Fact]
+        public void Edited_text_replaces_the_profile_on_the_picture()
+        {
+            StartApp();
+            Background(backgrounds + "/1.jpg");
+            foreach (var (key, value) in new[] { ("NAME", "Asha Verma"), ("DESIG", "Insurance Advisor"), ("MOBILE", "9000000001"), ("EMAIL", "asha@agent.example") })
+                logic.writeINI(key, value);
+            logic.isRegistered = true;
+
+            OpenAds();
+            Device.WaitIdle();
+            bool SecondLine()
+            {
+                using var bmp = SKBitmap.Decode(logic.sharePath + "share.jpg");
+                return Enumerable.Range(0, 640).Any(x => Enumerable.Range(40, 14).Any(y => bmp.GetPixel(x, y).Red < 60));
+            }
+            Assert.True(SecondLine());
+
+            Device.Tap("btnEdit");
+            Assert.Equal("Asha Verma\nInsurance Advisor\n9000000001\nasha@agent.example", Device.View<EditText>("txtText").Text);
+            Device.Type("txtText", "Asha Verma");
+            Device.Button(DialogButtonType.Positive);
+            Assert.False(SecondLine());
+        }
+
+        [Fact]
         public void Without_backgrounds_or_a_video_nothing_is_made()
         {
             StartApp();
@@ -125,6 +162,7 @@ namespace InsureMax.Tests
             var dialog = (AlertDialog)Device.OpenDialog;
             Assert.Equal("Download Backgrounds", dialog.TitleText);
             Device.Button(DialogButtonType.Negative);
+            Device.Tap("btnRight");
 
             Device.Tap("btnConvert");
             Assert.Equal("Please select a video first", Device.Events("snackbar").Last().text);
