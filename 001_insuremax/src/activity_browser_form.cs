@@ -108,7 +108,7 @@ namespace insuremax {
 
         async void btnSubmit_Click(object sender, EventArgs e) {
             loading.Show();
-            webBrowser.LoadData(await getBranchDoctor(this, txtPolicyNumber.Text), "text/html", "utf-8");
+            webBrowser.LoadDataWithBaseURL(null, await getBranchDoctor(this, txtPolicyNumber.Text), "text/html", "utf-8", null);
         }
 
         public void shareImage(string image) {
@@ -152,7 +152,7 @@ namespace insuremax {
         public async Task<string> getBranch(Context c, string text) {
             string result = "";
             try {
-                result = await NewClass.getURL(logic.licNewURL + "BFFService/customer/officeLocator/Branch%20Office/"+ text + "?_dc="+logic.getTimeStamp()+"&page=1&start=0&limit=0"+text, "", true);
+                result = await NewClass.getURL(logic.licNewURL + "BFFService/customer/officeLocator/Branch%20Office/"+ System.Uri.EscapeDataString(text) + "?_dc="+logic.getTimeStamp()+"&page=1&start=0&limit=0", "", true);
                 if (result.ToLower().Contains("404 not found")) {
                     result = "Error occurred, try again after sometime.";
                 } else {
@@ -188,7 +188,7 @@ namespace insuremax {
         public async Task<string> getDoctor(Context c, string text) {
             string result = "";
             try {
-                result = await urlClass.getURLNoCookie(logic.licNewURL + "BFFService/customer/doctorLocator/" + text + "?_dc=" + logic.getTimeStamp() + "&page=1&start=0&limit=0" + text, "");
+                result = await urlClass.getURLNoCookie(logic.licNewURL + "BFFService/customer/doctorLocator/" + System.Uri.EscapeDataString(text) + "?_dc=" + logic.getTimeStamp() + "&page=1&start=0&limit=0", "");
                 if (result.ToLower().Contains("404 not found")) {
                     result = "Error occurred, try again after sometime.";
                 } else {
@@ -263,13 +263,13 @@ namespace insuremax {
                     } else {
                         return await getBranch(c, text.Trim());
                     }
-                } catch (Exception e) {
-                    returnStr = e.ToString() + style + "No result found, please try again,";
+                } catch (Exception) {
+                    returnStr = style + "No result found, please try again,";
                 }
             } else {
                 string s1 = await urlClass.getURLNoCookie("https://customer.onlinelic.in/LICEPS/portlets/visitor/DoctorLocator/begin.do", "http://licindia.in");
 
-                string SPostData = "%7BactionForm.station%7D=" + text;
+                string SPostData = "%7BactionForm.station%7D=" + System.Net.WebUtility.UrlEncode(text);
                 returnStr = await urlClass.postURL("https://customer.onlinelic.in/LICEPS/portlets/visitor/DoctorLocator/getDoctorsList.do", SPostData, "http://licindia.in", false);
                 returnStr = style + returnStr;
             }

@@ -65,6 +65,11 @@ namespace InsureMax.Tests
             Assert.Contains("<td>Dr. S. Kulkarni</td><td>MBBS</td>", page);
             Assert.Contains("<td>Dr. M. Joshi</td>", page);
             Assert.DoesNotContain("Gowda", page);
+
+            Device.Type("txtPolicyNumber", "Daman & Diu");
+            Device.Tap("btnSubmit");
+            Assert.True(Device.WaitFor(() => Page.Html.Contains("No doctors found") && Device.OpenDialog == null));
+            Assert.Contains("No doctors found for Daman &amp; Diu.", Page.Html);
         }
 
         [Fact]

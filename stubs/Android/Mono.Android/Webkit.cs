@@ -58,7 +58,9 @@ namespace Android.Webkit
             });
         }
 
-        public void LoadData(string data, string mimeType, string encoding) => LoadDataWithBaseURL(null, data, mimeType, encoding, null);
+        /// <summary>The data is read as a data: URL: unless it is base64, a '#' ends it and %xx escapes are decoded.</summary>
+        public void LoadData(string data, string mimeType, string encoding)
+            => LoadDataWithBaseURL(null, encoding == "base64" ? System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(data)) : Uri.UnescapeDataString((data ?? "").Split('#')[0]), mimeType, encoding, null);
 
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
         {
