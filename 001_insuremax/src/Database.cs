@@ -76,9 +76,9 @@ namespace insuremax
                 sqldb_message = "";
                 try
                 {
-                    // Set before the open call, so it stays true even when OpenDatabase throws.
-                    DatabaseAvailable = File.Exists(path);
+                    // Set after the open call, so it stays false when OpenDatabase throws.
                     sqldb = SQLiteDatabase.OpenDatabase(path, null, DatabaseOpenFlags.OpenReadonly);
+                    DatabaseAvailable = File.Exists(path);
                 }
                 catch (System.Exception ex)
                 {
@@ -179,6 +179,7 @@ namespace insuremax
 
                     cr.MoveToNext();
                 }
+                cr.Close();
             }
             catch (System.Exception ex)
             {

@@ -129,7 +129,7 @@ namespace insuremax
                 // a request.
                 string outputPath = Path.Combine(logic.sharePath + "/excel-" + request.Trim().ToLower().Replace(" ", "-") + "-report.xlsx");
 
-                string worksheetName = "";
+                string worksheetName = request + " Report";
                 Sheet sheet1 = new Sheet() { Name = request + " Report" };
                 string[] headers = { "S.No.", "Name", "Mobile", "Address", "Search" };
 

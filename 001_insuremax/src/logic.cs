@@ -566,6 +566,8 @@ namespace insuremax
                 if (!File.Exists(filepath))
                 {
                     Bitmap img = ThumbnailUtils.CreateVideoThumbnail(videoPath, Android.Provider.ThumbnailKind.FullScreenKind);
+                    // Without a thumbnail no file is made here, so the catch writes the placeholder.
+                    if (img == null) throw new InvalidDataException(videoPath);
                     FileStream fs = new FileStream(filepath, FileMode.Create, FileAccess.Write);
                     img.Compress(Bitmap.CompressFormat.Jpeg, 100, fs);
                     fs.Close();
@@ -732,14 +734,14 @@ namespace insuremax
                 {
                     return true;
                 }
+                string poster = posterImage;
                 if (video)
                 {
-                    // This overwrites posterImage with the video URL, and the change persists.
-                    // Later image checks in the same process then use the video URL.
-                    posterImage = posterVideo;
+                    // Only this check uses the video URL; posterImage keeps the image URL.
+                    poster = posterVideo;
                 }
                 {
-                    if (urlClass.downloadImage(posterImage) != null) return true;
+                    if (urlClass.downloadImage(poster) != null) return true;
                 }
                 return false;
             }
@@ -969,7 +971,7 @@ namespace insuremax
         {
             string str;
             string l = "";
-            StreamReader sr = new StreamReader(c.Assets.Open(filename));
+            using StreamReader sr = new StreamReader(c.Assets.Open(filename));
             while ((str = sr.ReadLine()) != null)
             {
                 l += str;
@@ -1055,9 +1057,8 @@ namespace insuremax
                     DateTime dt = new DateTime(2100, 1, 1);
                     try
                     {
-                        // "hh" is the 12-hour field, so server times with hours 13 to 23 fail to
-                        // parse and fall back to the default date.
-                        dt = DateTime.ParseExact(c.event_date, "yyyy-MM-dd hh:mm:ss", CultureInfo.InvariantCulture);
+                        // "HH" is the 24-hour field, so server times with hours 13 to 23 parse too.
+                        dt = DateTime.ParseExact(c.event_date, "yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                     }
                     catch
                     {
@@ -1193,7 +1194,7 @@ namespace insuremax
                                     version = cd[0];
                                     break;
                                 case "Festival Greetings":
-                                    version = cd[2];
+                                    version = cd[1];
                                     break;
                                 case "Concept Brochures":
                                     version = cd[2];
@@ -1303,7 +1304,7 @@ namespace insuremax
         /// </summary>
         public static async Task updateVersions(string id)
         {
-            List<mainCategories> innercats = JsonConvert.DeserializeObject<List<mainCategories>>(logic.getUpdatesOnline());
+            List<mainCategories> innercats = JsonConvert.DeserializeObject<List<mainCategories>>(logic.getUpdatesOnline()) ?? new List<mainCategories>();
             List<mainCategories> outcats = getVersions();
             if (innercats.Count > 0 && outcats.Count > 0)
             {
@@ -1311,10 +1312,11 @@ namespace insuremax
                 bool done = false;
                 mainCategories outerCat = outcats.Find(x => x.insuremax_id.ToString() == id);
                 mainCategories innerCat = innercats.Find(y => y.insuremax_id.ToString() == id);
+                // innerCat is null when the server does not list this id: there is no version to
+                // copy, so version.txt is left as it is.
+                if (innerCat == null) return;
                 if (outerCat == null)
                 {
-                    // innerCat is null when the server does not list this id. In that case a null
-                    // entry is added, and the loop below throws when it reads cat.insuremax_id.
                     outcats.Add(innerCat);
                 }
                 foreach (mainCategories cat in outcats)
@@ -1341,7 +1343,7 @@ namespace insuremax
         /// </summary>
         public static void updateVersionsNormal(string id)
         {
-            List<mainCategories> innercats = JsonConvert.DeserializeObject<List<mainCategories>>(logic.getUpdatesOnline());
+            List<mainCategories> innercats = JsonConvert.DeserializeObject<List<mainCategories>>(logic.getUpdatesOnline()) ?? new List<mainCategories>();
             List<mainCategories> outcats = getVersions();
             if (innercats.Count > 0 && outcats.Count > 0)
             {
@@ -1349,6 +1351,7 @@ namespace insuremax
                 bool done = false;
                 mainCategories outerCat = outcats.Find(x => x.insuremax_id.ToString() == id);
                 mainCategories innerCat = innercats.Find(y => y.insuremax_id.ToString() == id);
+                if (innerCat == null) return;
                 if (outerCat == null)
                 {
                     outcats.Add(innerCat);

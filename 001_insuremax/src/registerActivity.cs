@@ -148,8 +148,7 @@ namespace insuremax
                     logic.writeINI("ADDRESS", s.address);
                     logic.writeINI("WHATSAPP", s.whatsapp);
                     logic.writeINI("FACEBOOK", s.facebook);
-                    // The TWITTER entry is written from s.facebook.
-                    logic.writeINI("TWITTER", s.facebook);
+                    logic.writeINI("TWITTER", s.twitter);
                     logic.writeINI("YOUTUBE", s.youtube);
                     logic.writeINI("INSTAGRAM", s.instagram);
                     logic.writeINI("WATERMARK", s.watermark);

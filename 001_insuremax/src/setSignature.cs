@@ -440,7 +440,7 @@ namespace insuremax
                 if (File.Exists(headerlogo))
                 {
                     File.Delete(headerlogo);
-                    imgLogoHeader.SetImageResource(Resource.Drawable.default_senderinfo);
+                    imgLogoHeader.SetImageResource(Resource.Drawable.default_header);
                     imgDeleteHeader.Visibility = ViewStates.Gone;
                     logic.copyHeaderLogo(this);
                     logic.msg(this, "Header picture has been removed.", false);
@@ -584,10 +584,11 @@ namespace insuremax
 
         private async void btnSave_Click(object sender, EventArgs e)
         {
+            ProgressDialog loading = null;
             try
             {
                 var user = new Profile();
-                var loading = new ProgressDialog(this);
+                loading = new ProgressDialog(this);
                 loading.SetMessage("Please wait...");
                 loading.SetCancelable(false);
                 loading.Show();
@@ -681,6 +682,7 @@ namespace insuremax
             }
             catch (Exception ex)
             {
+                loading?.Hide();
                 logic.msg(this, ex.Message + "Error: Unable to save profile details!", false);
             }
         }
