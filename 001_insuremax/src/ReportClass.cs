@@ -130,7 +130,7 @@ namespace insuremax
                 string outputPath = Path.Combine(logic.sharePath + "/excel-" + request.Trim().ToLower().Replace(" ", "-") + "-report.xlsx");
 
                 string worksheetName = request + " Report";
-                Sheet sheet1 = new Sheet() { Name = request + " Report" };
+                Sheet sheet1 = new Sheet() { Name = worksheetName };
                 string[] headers = { "S.No.", "Name", "Mobile", "Address", "Search" };
 
                 using (ExcelWriter writer = new ExcelWriter(outputPath, sheet1))

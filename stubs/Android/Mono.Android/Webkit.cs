@@ -58,9 +58,9 @@ namespace Android.Webkit
             });
         }
 
-        /// <summary>The data is read as a data: URL: unless it is base64, a '#' ends it and %xx escapes are decoded.</summary>
+        /// <summary>The data is read as a data: URL in the URL-encoded form: a '#' ends it and %xx escapes are decoded.</summary>
         public void LoadData(string data, string mimeType, string encoding)
-            => LoadDataWithBaseURL(null, encoding == "base64" ? System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(data)) : Uri.UnescapeDataString((data ?? "").Split('#')[0]), mimeType, encoding, null);
+            => LoadDataWithBaseURL(null, Uri.UnescapeDataString((data ?? "").Split('#')[0]), mimeType, encoding, null);
 
         public void LoadDataWithBaseURL(string baseUrl, string data, string mimeType, string encoding, string historyUrl)
         {
