@@ -61,7 +61,7 @@ namespace insuremax
             res_h = disp_height;
             res_w = disp_width;
             var dp1 = disp_width;
-            res_width = (int)((float)dp1 / dp);
+            res_width = (int)(dp1 / dp);
             // Scales the width against a 1080-pixel reference. For example, 720 px gives 666 and
             // 1080 px gives 1000.
             w_factor = (dp1 * 1000) / 1080;
@@ -138,7 +138,7 @@ namespace insuremax
 
                 PremiumRenewAmountCalculated = PremiumLastY;
 
-                CurrentYearCost = (double)System.Convert.ToDouble(txtPremiumPP) * PremiumRenewAmountCalculated;
+                CurrentYearCost = System.Convert.ToDouble(txtPremiumPP) * PremiumRenewAmountCalculated;
 
                 var YearOfPayment = Math.Round(CurrentYearCost * CommOnPremFirstYear / 100);
 

@@ -607,7 +607,7 @@ namespace insuremax
                         paint.FakeBoldText = false;
                     }
                     float txtSize = paint.MeasureText(lines[i]);
-                    float drawx = (float)(sourceBitmap.Width / 2 - txtSize / 2);
+                    float drawx = sourceBitmap.Width / 2 - txtSize / 2;
                     // When a logo is present, text is left-aligned at textX so it stays clear of
                     // the right-side logo. Otherwise each line is centred horizontally and textX
                     // is not used.
