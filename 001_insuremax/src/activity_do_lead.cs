@@ -90,8 +90,8 @@ namespace insuremax
         {
             // Both shared lists are cleared first because they are static and the summary rows are
             // appended to them.
-            NewCashFlow.DataGriedView1.Clear();
-            NewCashFlow.DataGriedView2.Clear();
+            NewCashFlow.DetailRows.Clear();
+            NewCashFlow.YearSummary.Clear();
 
             double CommOnPremFirstYear;
             double CommOnPremSecYear;
@@ -184,11 +184,11 @@ namespace insuremax
                 NumOfPaymentYear = 1;
             }
 
-            Do_Summary_By_Year(NewCashFlow.DataGriedView1, NewCashFlow.DataGriedView2);
+            Do_Summary_By_Year(NewCashFlow.DetailRows, NewCashFlow.YearSummary);
 
-            for (int b = 0; b < NewCashFlow.DataGriedView2.Count; b++)
+            for (int b = 0; b < NewCashFlow.YearSummary.Count; b++)
             {
-                Android.Util.Log.Debug("XXXX" + NewCashFlow.DataGriedView2[b][0], NewCashFlow.DataGriedView2[b][0] + "|" + NewCashFlow.DataGriedView2[b][1] + "|" + NewCashFlow.DataGriedView2[b][2] + "|" + NewCashFlow.DataGriedView2[b][3] + "|" + NewCashFlow.DataGriedView2[b][4] + "|" + NewCashFlow.DataGriedView2[b][5] + "|" + NewCashFlow.DataGriedView2[b][6]);
+                Android.Util.Log.Debug("XXXX" + NewCashFlow.YearSummary[b][0], NewCashFlow.YearSummary[b][0] + "|" + NewCashFlow.YearSummary[b][1] + "|" + NewCashFlow.YearSummary[b][2] + "|" + NewCashFlow.YearSummary[b][3] + "|" + NewCashFlow.YearSummary[b][4] + "|" + NewCashFlow.YearSummary[b][5] + "|" + NewCashFlow.YearSummary[b][6]);
             }
         }
 
@@ -289,7 +289,7 @@ namespace insuremax
         /// </summary>
         private void writeoutput(int i, double d, double d2, double d3, double d4, int i2)
         {
-            NewCashFlow.DataGriedView1.Add(new string[] { i.ToString(), Math.Round(d).ToString(), Math.Round(d2).ToString(), Math.Round(d3).ToString(), Math.Round(d4).ToString(), i2.ToString() });
+            NewCashFlow.DetailRows.Add(new string[] { i.ToString(), Math.Round(d).ToString(), Math.Round(d2).ToString(), Math.Round(d3).ToString(), Math.Round(d4).ToString(), i2.ToString() });
         }
         /// <summary>
         /// Formats an integer string with Indian grouping: the last three digits stay together,
